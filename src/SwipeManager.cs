@@ -60,6 +60,13 @@ public class SwipeManager : MonoBehaviour {
 			obj[i].position = new Vector3( obj[i].position.x,1f*(1f-Mathf.Clamp(Mathf.Abs(i-SwipeControl.SharedInstance.smoothValue),0f, 1f)),obj[i].position.z);
 		}
 	}
+	// Gives strip i its slide offset along x or y, with the strip at the swipe value at minXPos.
+	protected void SlideStrips(bool horizontal){
+		for (int i=0; i<obj.Length; i++){
+			float offset = minXPos+(i-SwipeControl.SharedInstance.smoothValue)*xDist/SwipeControl.SharedInstance.maxValue;
+			obj[i].position = horizontal ? new Vector3(offset,0,0) : new Vector3(0,offset,0);
+		}
+	}
 	void SetToScaleController(GUITexture guiObject){
 		guiObject.pixelInset=ScaleController.scaledRect(0,0,guiObject.gameObject.GetComponent<GUITexture>().pixelInset.width,guiObject.gameObject.GetComponent<GUITexture>().pixelInset.height);	
 	}

@@ -36,7 +36,7 @@ public class UpDownGun : MonoBehaviour
     // Update is called once per frame
     void Update()
     {   
-        if (!this.moveUpDown || this.moveUpDown)
+        if (!this.moveUpDown)
         {
             return;
         }

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class UpgradePage : MonoBehaviour
+{
+  // The gun chosen on the upgrade screen.
+  public static int indexForGuns;
+}
