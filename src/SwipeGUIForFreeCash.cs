@@ -116,6 +116,10 @@ public class SwipeGUIForFreeCash : MonoBehaviour {
 				// taken twice.
 				if(freecashClaimed[index]==1||SwipeManagerForFreeCash.SharedInstance.fillAmount[index]<100)
 				{
+					// The three groups opened above are closed before returning.
+					GUI.EndGroup();
+					GUI.EndGroup();
+					GUI.EndGroup();
 					return;
 				}
 				// Gold reward per achievement index. An index with no case adds nothing, but is
@@ -231,14 +235,18 @@ public class SwipeGUIForFreeCash : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Marks one achievement claimed in prefs and in the cached flags. The stored string must
-	/// already hold an entry at index, or this throws. For example, "0-0-0-" with index 1 becomes
-	/// "0-1-0-".
+	/// Marks one achievement claimed in prefs and in the cached flags. A missing or short stored
+	/// string gets a 0 for each flag it lacks. For example, "0-0-0-" with index 1 becomes "0-1-0-"
+	/// and seventeen more "0-".
 	/// </summary>
 	void UpdateAchievementsClaimedString (int index)
 	{
 		freecashClaimedPrefsString = PlayerPrefs.GetString(GameEnums.FreecashClaimed);
 		string[] tempStringSplit = freecashClaimedPrefsString.Split (new char[] { '-' }, System.StringSplitOptions.RemoveEmptyEntries);
+		if (tempStringSplit.Length < freecashClaimed.Length)
+			System.Array.Resize (ref tempStringSplit, freecashClaimed.Length);
+		for (int i = 0; i < tempStringSplit.Length; i++)
+			tempStringSplit [i] = tempStringSplit [i] ?? "0";
 		tempStringSplit [index] = "1";
 		string newClaimedString = string.Empty;
 		for (int i = 0; i < tempStringSplit.Length; i++) {

@@ -23,14 +23,6 @@ public class SwipeManagerForFreeCash : SwipeManager {
 		}
 	}
 
-	// Runs before the strips' Start reads the flags: claiming needs an entry at each index.
-	void Awake(){
-		if (PlayerPrefs.HasKey(GameEnums.FreecashClaimed)) return;
-		string flags = string.Empty;
-		for (int i=0; i<fillAmount.Length; i++) flags += "0-";
-		PlayerPrefs.SetString(GameEnums.FreecashClaimed, flags);
-	}
-
 	void Update(){
 		SlideStrips(HorizontalSlide);
 	}
