@@ -13,7 +13,7 @@ public class AreUSure : MonoBehaviour
   private void Start()
   {
     allPages = GetComponentsInChildren<GUITexture>();
-    ResplutionIndependent();
+    ResolutionIndependent();
   }
 
   private void Update()
@@ -22,7 +22,7 @@ public class AreUSure : MonoBehaviour
     if (!GameEnums.IsShownAreUSure)
       return;
     if (Input.GetMouseButtonDown(0))
-      MovingControls((Vector2) Input.mousePosition);
+      MovingControls(Input.mousePosition);
     if (!Input.GetKeyDown(KeyCode.Escape))
       return;
     GameEnums.IsShownAreUSure = true;
@@ -40,9 +40,9 @@ public class AreUSure : MonoBehaviour
     GetComponent<ButtonAnims>().ReverseAll();
   }
 
-  private void ResplutionIndependent()
+  private void ResolutionIndependent()
   {
-    foreach (GUITexture allPage in allPages)
-      allPage.pixelInset = ScaleController.scaledRect(0.0f, 0.0f, allPage.pixelInset.width, allPage.pixelInset.height);
+    foreach (GUITexture page in allPages)
+      page.pixelInset = ScaleController.scaledRect(0.0f, 0.0f, page.pixelInset.width, page.pixelInset.height);
   }
 }

@@ -4,7 +4,7 @@ public class BgScaler : MonoBehaviour
 {
   private void Start()
   {
-    if (!(bool) (Object) gameObject.GetComponent<GUITexture>())
+    if (!gameObject.GetComponent<GUITexture>())
       return;
     SetToScaleController(GetComponent<GUITexture>());
   }
@@ -14,7 +14,7 @@ public class BgScaler : MonoBehaviour
     if (guiObject.gameObject.CompareTag("Bg"))
     {
       // Objects tagged Bg stretch to cover the whole screen.
-      guiObject.pixelInset = new Rect(0.0f, 0.0f, (float) Screen.width, (float) Screen.height);
+      guiObject.pixelInset = new Rect(0.0f, 0.0f, Screen.width, Screen.height);
     }
     else
     {
