@@ -9,7 +9,6 @@ public class UpDownGun : MonoBehaviour
 
     private float maxUpAndDown = 0.003f;
     private float speed = 70f;
-    private float toDegrees = 0.017453292f;
 
     private GameObject[] gunConfig = new GameObject[5];
 
@@ -48,7 +47,7 @@ public class UpDownGun : MonoBehaviour
         }
 
         // Converts degrees to radians, so y stays within ±0.003; at angle 90, y is 0.003.
-        this.y = this.maxUpAndDown * Mathf.Sin(this.angle * this.toDegrees);
-        base.transform.position = new Vector3(base.transform.position.x, base.transform.position.y + this.y, base.transform.position.z);    
+        this.y = this.maxUpAndDown * Mathf.Sin(this.angle * Mathf.Deg2Rad);
+        transform.position = new Vector3(transform.position.x, transform.position.y + this.y, transform.position.z);    
     }
 }

@@ -63,6 +63,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float Deg2Rad = MathF.PI / 180f;
+
 		public static float Sin(float f) => MathF.Sin(f);
 		public static float Abs(float f) => MathF.Abs(f);
 		public static float Round(float f) => MathF.Round(f);
