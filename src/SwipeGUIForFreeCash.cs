@@ -100,7 +100,7 @@ public class SwipeGUIForFreeCash : MonoBehaviour {
 
 		Rect rect = new Rect(0, 0, WidthOfGUITexture, HeightOfGUITexture);
 
-		//if Cash Strip
+		//if FreeCash Strip
 		if (SwipeManagerForFreeCash.SharedInstance.SelectedStrip == "FreeCash")
 		{
 			GUI.BeginGroup(rect);

@@ -6,8 +6,8 @@ public class cloudMovement : MonoBehaviour {
 	float[] speedvalue = {0.05f,0.06f,0.07f,0.09f};
 	
 	void Start () {
-		// The integer overload excludes 4, so any of the four speeds can be picked.
-		speed = speedvalue[Random.Range(0,4)];
+		// The integer overload excludes its upper bound, so any of the speeds can be picked.
+		speed = speedvalue[Random.Range(0,speedvalue.Length)];
 	}
 	
 	void Update () {
